@@ -14,6 +14,14 @@ public sealed class Plugin : StratumPlugin
     public override void OnSetup(IStageContext<Empty> ctx)
     {}
 
+    public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx)
+    {
+        var pipeline = new AssetPipeline<IEnumerator>(ctx);
+        LoadItemsOntoSpawnlocks(pipeline);
+        LoadUnorderedItemsOntoSpawnlocksLate(pipeline);
+        return pipeline.GetEnumerator();
+    }
+
     /// <summary>
     /// Hands the ordered item bundle to the otherloader loader under the "item_data" kind, so the
     /// weapon gets its place in the spawn menus.
